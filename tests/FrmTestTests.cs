@@ -94,14 +94,14 @@ namespace UMS.Tests
 		{
 			Open(true);
 			Find<TextBox>(form, "txtHttpHost").Text = "http://localhost:8080/query.php";
-			Find<TextBox>(form, "txtDBPort").Text = "3306 ";
+			Find<TextBox>(form, "txtDBPort").Text = "3307";
 
 			Connect();
 
 			Assert.Contains("umstest", Items(Find<ComboBox>(form, "ddlDBName")));
 			XElement config = XElement.Load("config.xml").Element("Config");
 			Assert.Equal("http://localhost:8080/query.php", (string)config.Element("HTTPHost"));
-			Assert.Equal("3306 ", (string)config.Element("DBPort"));
+			Assert.Equal("3307", (string)config.Element("DBPort"));
 			Assert.True(Find<Button>(form, "btnExecute").Enabled);
 			Assert.True(Find<TextBox>(form, "txtInputQuery").Enabled);
 			Assert.True(Find<Button>(form, "btnNewDB").Enabled);
