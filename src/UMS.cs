@@ -20,7 +20,7 @@ public partial class frmTest : Form
 		byte[] byteDBPassword = System.Text.Encoding.UTF8.GetBytes(txtDBPassword.Text);
 		byte[] byteDBName = System.Text.Encoding.UTF8.GetBytes(ddlDBName.SelectedValue.ToString());
 		byte[] byteDBPort = System.Text.Encoding.UTF8.GetBytes(txtDBPort.Text);
-		byte[] byteQuery = System.Text.Encoding.ASCII.GetBytes(txtInputQuery.Text);
+		byte[] byteQuery = System.Text.Encoding.UTF8.GetBytes(txtInputQuery.Text);
 		
 		string queryString = txtHttpHost.Text + "?todo=" + ddlExecType.SelectedValue.ToString() + "&host=" + Uri.EscapeDataString(Convert.ToBase64String(byteDBHost)) + "&login=" + Uri.EscapeDataString(Convert.ToBase64String(byteDBLogin)) + "&pwd=" + Uri.EscapeDataString(Convert.ToBase64String(byteDBPassword))  + "&port=" + Uri.EscapeDataString(Convert.ToBase64String(byteDBPort)) + "&db=" + Uri.EscapeDataString(Convert.ToBase64String(byteDBName)) + "&query=" + Uri.EscapeDataString(Convert.ToBase64String(byteQuery)) + "&reccount=" + txtCount.Text;
 		txtSentQuery.Text = queryString; //Get query for TEST
@@ -42,7 +42,7 @@ public partial class frmTest : Form
 			myConfigDS.ReadXml("config.xml",XmlReadMode.Auto);
 		}
 		
-		catch {
+		catch (FileNotFoundException) {
 			myConfigDS.Tables.Add("Config");
 			myConfigDS.Tables["Config"].Columns.Add("HTTPHost");
 			myConfigDS.Tables["Config"].Columns.Add("DBHost");

@@ -131,10 +131,10 @@ namespace UMS.Tests
 			Open(true);
 			Connect();
 
-			Assert.Equal("1", (string)Execute("exec_base64", "UPDATE items SET name = 'changed' WHERE id = 2").Attribute("affected_rows"));
+			Assert.Equal("1", (string)Execute("exec_base64", "UPDATE items SET name = 'changé' WHERE id = 2").Attribute("affected_rows"));
 
 			XElement output = Execute("query_base64", "SELECT name FROM items WHERE id = 2");
-			Assert.Equal("changed", (string)output.Descendants("field").Single().Attribute("value"));
+			Assert.Equal("changé", (string)output.Descendants("field").Single().Attribute("value"));
 		}
 
 		[Fact]
