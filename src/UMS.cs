@@ -1,4 +1,4 @@
-using System; using System.Xml; using System.IO; using System.IO.Compression; using System.Text; using System.Drawing; using System.Diagnostics; using System.Collections.Generic; using System.ComponentModel; using System.Windows.Forms; using System.Data; using System.Xml.XPath; using System.Collections.ObjectModel; using System.Reflection; using System.Linq; using System.Data.SqlClient; namespace UMS { 
+using System; using System.Xml; using System.IO; using System.Text; using System.Drawing; using System.Collections.Generic; using System.ComponentModel; using System.Windows.Forms; using System.Data; using System.Xml.XPath; using System.Collections.ObjectModel; namespace UMS { 
 
 #region "UMS/frmTest.cs"
 public partial class frmTest : Form
