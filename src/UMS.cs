@@ -68,7 +68,7 @@ public partial class frmTest : Form
 	
 	void WriteConfig()
 	{
-		myConfigDS.Tables["Config"].Rows[0]["HTTPHost"] = txtHttpHost.Text; ;
+		myConfigDS.Tables["Config"].Rows[0]["HTTPHost"] = txtHttpHost.Text;
 		myConfigDS.Tables["Config"].Rows[0]["DBHost"] = txtDBHost.Text;
 		myConfigDS.Tables["Config"].Rows[0]["DBPort"] = txtDBPort.Text;
 		myConfigDS.Tables["Config"].Rows[0]["DBUser"] = txtDBUserName.Text;
@@ -594,7 +594,7 @@ namespace helpers
 			
 			nav = myDoc.CreateNavigator();
 			
-			//' Compile a standard XPath expression
+			// Compile a standard XPath expression
 			expr = nav.Compile(par_ElementsToFill);
 			iterator = nav.Select(expr);
 			
