@@ -9,7 +9,7 @@ using Xunit;
 namespace UMS.Tests
 {
 	// Drives the real frmTest, shown as Program.Main shows it, in a new working folder each test.
-	// The jobs past the start run against stubs/query.php and MariaDB, started by stubs/start.
+	// The tests past the start run against stubs/query.php and MariaDB, started by stubs/start.
 	public class FrmTestTests : IDisposable
 	{
 		const string Mysql = "-uroot -proot -e \"DROP DATABASE IF EXISTS umstest; DROP DATABASE IF EXISTS umstest_new; CREATE DATABASE umstest;"
